@@ -53,10 +53,9 @@ namespace ParametersManager
             return attribute;
         }
 
-        public IAttribute AddAttribute(string name, string value)
+        public void AddAttribute(string name, string value)
         {
             attributes[name] = new StringAttribute { Value = value };
-            return attributes[name];
         }
 
         private class StringAttribute : IAttribute
