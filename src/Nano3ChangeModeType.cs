@@ -45,7 +45,7 @@ namespace Nano3ChangeModeType.src
 
             ((object[])Result)[0] = status;
 
-            return status;
+            return true;
         }
     }
 }

@@ -43,10 +43,10 @@ namespace GUILibraryInterfaces.DialogBox
     {
         public PSDialogBoxStandard()
         {
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            Button ok = new Button { Text = "OK" };
             Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            // OK closes the dialog box whatever ValidateDialog returns.
-            ok.Click += (sender, e) => ValidateDialog();
+            // OK closes the dialog box only when ValidateDialog returns true.
+            ok.Click += (sender, e) => DialogResult = ValidateDialog() ? DialogResult.OK : DialogResult.None;
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { cancel, ok });
             Controls.Add(buttons);

@@ -41,15 +41,23 @@ namespace Nano3ChangeModeType.Tests
             dialog.Shown += (sender, e) =>
             {
                 dialogShown = true;
-                if (button == null)
+                if (button != null)
                 {
-                    ((Button)dialog.CancelButton).PerformClick();
-                    return;
+                    ((RadioButton)dialog.Controls[button]).Checked = true;
+                    ((Button)dialog.AcceptButton).PerformClick();
                 }
-                ((RadioButton)dialog.Controls[button]).Checked = true;
-                ((Button)dialog.AcceptButton).PerformClick();
+                CancelUnlessValidated();
             };
             new ChangeModeType(device).Run(kernel);
+        }
+
+        // Clicks Cancel when OK left the dialog open, so that a refusal fails the test instead of hanging it.
+        private void CancelUnlessValidated()
+        {
+            if (dialog.DialogResult != DialogResult.OK)
+            {
+                ((Button)dialog.CancelButton).PerformClick();
+            }
         }
 
         private string TempMode()
@@ -105,6 +113,7 @@ namespace Nano3ChangeModeType.Tests
             {
                 checkedWhenShown = ((RadioButton)dialog.Controls[checkedButton]).Checked;
                 ((Button)dialog.AcceptButton).PerformClick();
+                CancelUnlessValidated();
             };
 
             Assert.Equal(new object[] { standard }, functionsManager.DisplayComplexDialogBox("ChangeModeType", standard));
