@@ -34,16 +34,16 @@ namespace Nano3ChangeModeType.src
 
         protected override bool ValidateDialog()
         {
-            bool status = false;
+            bool isStandard = false;
 
             // Result[0] is true only when standard is checked and expert is not. Every other state
             // reports expert mode.
             if (radioBtnStandard.Checked && !radioBtnExpert.Checked)
             {
-                status = true;
+                isStandard = true;
             }
 
-            ((object[])Result)[0] = status;
+            ((object[])Result)[0] = isStandard;
 
             return true;
         }
