@@ -58,9 +58,9 @@ namespace Nano3ChangeModeType
                 // Open the dialog box Change Mode Type
                 // true: Standard mode
                 // false: Expert mode
-                object[] res = functionManager.DisplayComplexDialogBox("ChangeModeType", new object[] { inStandardMode });
+                object[] result = functionManager.DisplayComplexDialogBox("ChangeModeType", new object[] { inStandardMode });
                 // A null result or a non-bool first element leaves the mode unchanged.
-                if (res != null && res[0] is bool)
+                if (result != null && result[0] is bool)
                 {
                     // Apply the new mode if it has changed
                     IAttribute attrStandardTemp = systemDevice.ParametersManager.GetModel("Topology").GetConfiguration("System_Temp")
@@ -68,9 +68,9 @@ namespace Nano3ChangeModeType
                     // The current mode is read from System_Current, but the choice is written to
                     // System_Temp. Picking the mode already in use does nothing and shows no wait
                     // box.
-                    if (!inStandardMode.Equals((bool)res[0]))
+                    if (!inStandardMode.Equals((bool)result[0]))
                     {
-                        if ((bool)res[0])
+                        if ((bool)result[0])
                         {
                             attrStandardTemp.ChangeFrom(this, "YES");
                         }
@@ -93,7 +93,7 @@ namespace Nano3ChangeModeType
                         } while (!systemDevice.IsTopologyInitialized);
                         // Display the Scope,
                         // or hide the Scope if it is visible for the Standard mode
-                        if ((bool)res[0])
+                        if ((bool)result[0])
                         {
                             // Standard mode hides the scope tab and marks the Oscilloscope
                             // function hidden. Expert mode does the reverse.
