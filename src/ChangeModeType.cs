@@ -113,11 +113,11 @@ namespace Nano3ChangeModeType
             return true;
         }
 
-        public override object[] AfterRun(bool interupted, params object[] arguments)
+        public override object[] AfterRun(bool interrupted, params object[] arguments)
         {
             functionManager = null;
 
-            return base.AfterRun(interupted, arguments);
+            return base.AfterRun(interrupted, arguments);
         }
     }
 }

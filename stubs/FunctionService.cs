@@ -62,7 +62,7 @@ namespace DD.SysDev.Device
 
         protected abstract bool ExecuteFunction();
 
-        public virtual object[] AfterRun(bool interupted, params object[] arguments)
+        public virtual object[] AfterRun(bool interrupted, params object[] arguments)
         {
             return arguments;
         }
